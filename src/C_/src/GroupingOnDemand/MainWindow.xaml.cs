@@ -73,7 +73,7 @@ namespace GroupingOnDemand
             _ctx.LoadPersons(true);
         }
 
-        private void OnLoadItems2Click(object sender, RoutedEventArgs e)
+        private void OnLoadMixedItemsClick(object sender, RoutedEventArgs e)
         {
             _ctx.LoadPersons();
         }
