@@ -39,7 +39,7 @@ namespace GroupingOnDemand
                         Gender = "Male",
                     });
         
-            Persons = new List<PersonViewModel>(list);
+            Persons = list;
         }
     }
 }
